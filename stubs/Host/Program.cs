@@ -1,0 +1,25 @@
+// The example that does the host's part: a session from the settings, the screen's Launch, started,
+// and the form shown until it is closed.
+using System;
+using System.Configuration;
+using System.Windows.Forms;
+using Ice.Core;
+
+static class Program
+{
+    [STAThread]
+    static void Main()
+    {
+        var settings = ConfigurationManager.AppSettings;
+        var launch = new Ice.Lib.App.Launch();
+        launch.Session = new Session
+        {
+            UserID = settings["UserID"],
+            CompanyID = settings["CompanyID"],
+            FormatCultureName = settings["FormatCulture"],
+            DataFolder = settings["DataFolder"]
+        };
+        launch.Start();
+        Application.Run(launch.lForm);
+    }
+}
