@@ -84,8 +84,8 @@ public sealed class Screen : IDisposable
     {
         field.Focus();
         field.Text = text;
-        Field<Control>(Main.detailPanel1, "txtDescription").Focus();
-        Form.Validate();
+        Main.detailPanel1.btnCode.Focus();
+        Application.DoEvents();
     }
 
     public string ReportID { get { return Trans.ReportID; } }

@@ -228,8 +228,9 @@ namespace Ice.Lib.Framework
 
         private void ShowRow()
         {
-            if (view.HasRow && view.Row < Rows.Count && (CurrentRow == null || CurrentRow.Index != view.Row) && Columns.Count > 0)
-                CurrentCell = Rows[view.Row].Cells[Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index];
+            DataGridViewColumn first = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            if (first != null && view.HasRow && view.Row < Rows.Count && (CurrentRow == null || CurrentRow.Index != view.Row))
+                CurrentCell = Rows[view.Row].Cells[first.Index];
         }
 
         protected override void OnCurrentCellChanged(EventArgs e)
@@ -343,7 +344,7 @@ namespace Ice.Lib.Framework
 
         private void ToolClick(string key)
         {
-            if (key != "UndoTool" && key != "ClearTool" && !Validate()) return;
+            if (key != "UndoTool" && key != "ClearTool" && !ValidateChildren()) return;
             switch (key)
             {
                 case "NewTool": OnClickNew(); break;

@@ -367,7 +367,7 @@ namespace Ice.Lib.Framework
         {
             IEpiBound bound = (IEpiBound)control;
             string column = Column(bound);
-            if (loading || !HasRow || !view.Table.Columns.Contains(column)) return;
+            if (loading || !HasRow || !control.Enabled || !view.Table.Columns.Contains(column)) return;
             object value = bound.EpiValue;
             if (value == null || "".Equals(value) && view.Table.Columns[column].DataType != typeof(string)) value = DBNull.Value;
             if (Convert.ToString(view[row][column]) == Convert.ToString(value)) return;
@@ -466,7 +466,7 @@ namespace Ice.Lib.Framework
         }
 
         private bool HasChanges { get { return Primary.dataView.Table.DataSet.HasChanges(); } }
-        private string KeyColumn { get { return Primary.dataView.Table.PrimaryKey[0].ColumnName; } }
+        private string KeyColumn { get { return Primary.dataView.Table.Columns[0].ColumnName; } }
 
         private void GoTo(string id)
         {

@@ -1,0 +1,188 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Ice.Lib.Framework;
+using Ice.Lib.Searches;
+using Xunit;
+
+/// <summary>Creating, keying, saving, undoing, deleting, searching, refreshing and clearing reports.</summary>
+public class EditTests
+{
+    private static void Key(Control grid, Keys key)
+    {
+        typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(key) });
+    }
+
+    [Fact]
+    public void NewGivesARowWithDefaultsAndFocusesTheReportID()
+    {
+        using (var screen = new Screen())
+        {
+            screen.Click("NewTool");
+            Assert.Equal(1, screen.Trans.View.dataView.Count);
+            Assert.Equal("EUR", screen.Value("CurrencyCode"));
+            Assert.Equal(1, screen.Value("EFTHeadUID"));
+            Assert.True(screen.Main.detailPanel1.txtCode.Focused);
+        }
+    }
+
+    [Fact]
+    public void InsertInTheListGridGetsANewRowFromTheTransaction()
+    {
+        using (var screen = new Screen())
+        {
+            Key(screen.Main.listPanel1.GrdList, Keys.Insert);
+            Assert.Equal(1, screen.Trans.View.dataView.Count);
+            Assert.Equal(TransactionEvent.OnBeforeRowInsert, screen.Trans.CurrentEvent);
+        }
+    }
+
+    [Fact]
+    public void AnExistingReportIDLoadsTheReportAndAnUnknownOneKeepsTheFocus()
+    {
+        using (var screen = new Screen())
+        {
+            var code = screen.Main.detailPanel1.txtCode;
+            screen.Type(code, "ICP2026Q1");
+            Assert.Equal("ICP2026Q1", screen.ReportID);
+            Assert.Equal("ICP first quarter 2026", screen.Detail("txtDescription").Text);
+
+            screen.Type(code, "NOPE");
+            Assert.Contains("Report NOPE was not found.", screen.Messages);
+            Assert.True(code.Focused);
+            Assert.Equal("ICP2026Q1", screen.ReportID);
+        }
+    }
+
+    [Fact]
+    public void SavedReportIsKeptByTheServer()
+    {
+        using (var screen = new Screen())
+        {
+            screen.Click("NewTool");
+            screen.Type(screen.Main.detailPanel1.txtCode, "R1");
+            screen.Type(screen.Detail("txtDescription"), "First");
+            screen.Click("SaveTool");
+            screen.Click("ClearTool");
+            Assert.Equal(0, screen.Trans.View.dataView.Count);
+            screen.Type(screen.Main.detailPanel1.txtCode, "R1");
+            Assert.Equal("First", screen.Value("Description"));
+        }
+    }
+
+    [Fact]
+    public void SaveRefusalsAreShownAndTheEditsStay()
+    {
+        using (var screen = new Screen())
+        {
+            screen.Click("NewTool");
+            screen.Click("SaveTool");
+            Assert.Contains("Report ID is required.", screen.Messages);
+            screen.Type(screen.Main.detailPanel1.txtCode, "ICP2026Q1");
+            screen.Click("SaveTool");
+            Assert.Contains("Report ID ICP2026Q1 already exists.", screen.Messages);
+            Assert.Equal(1, screen.Trans.View.dataView.Count);
+            Assert.True(screen.Trans.View.dataView.Table.DataSet.HasChanges());
+        }
+    }
+
+    [Fact]
+    public void UndoDropsTheNewRowAndEscapeInTheGridUndoesAnEdit()
+    {
+        using (var screen = new Screen())
+        {
+            screen.Click("NewTool");
+            screen.Click("UndoTool");
+            Assert.Equal(0, screen.Trans.View.dataView.Count);
+
+            screen.Type(screen.Main.detailPanel1.txtCode, "ICP2026Q1");
+            screen.Type(screen.Detail("txtDescription"), "Changed");
+            Key(screen.Main.listPanel1.GrdList, Keys.Escape);
+            Assert.Equal("ICP first quarter 2026", screen.Detail("txtDescription").Text);
+        }
+    }
+
+    [Fact]
+    public void DeleteAsksThenRemovesTheReportFromTheServer()
+    {
+        using (var screen = new Screen())
+        {
+            screen.Type(screen.Main.detailPanel1.txtCode, "ICP2026Q1");
+            screen.Answers.Enqueue(DialogResult.No);
+            screen.Click("DeleteTool");
+            Assert.Equal(1, screen.Trans.View.dataView.Count);
+            Key(screen.Main.listPanel1.GrdList, Keys.Delete);
+            Assert.Equal(0, screen.Trans.View.dataView.Count);
+            screen.Type(screen.Main.detailPanel1.txtCode, "ICP2026Q1");
+            Assert.Contains("Report ICP2026Q1 was not found.", screen.Messages);
+        }
+    }
+
+    [Fact]
+    public void SearchToolLoadsEveryPickAndTheReportIDButtonPicksOne()
+    {
+        using (var screen = new Screen())
+        {
+            screen.Click("NewTool");
+            screen.Type(screen.Main.detailPanel1.txtCode, "R2");
+            screen.Click("SaveTool");
+            screen.Click("ClearTool");
+            bool multiple = false;
+            SearchPicker.TestAnswer = (found, many) => { multiple = many; return Enumerable.Range(0, found.Rows.Count).ToArray(); };
+            screen.Click("PrimarySearchTool");
+            Assert.True(multiple);
+            Assert.Equal(2, screen.Trans.View.dataView.Count);
+
+            screen.Click("ClearTool");
+            SearchPicker.TestAnswer = (found, many) => { multiple = many; return new[] { 0 }; };
+            screen.Main.detailPanel1.btnCode.PerformClick();
+            Assert.False(multiple);
+            Assert.Equal(1, screen.Trans.View.dataView.Count);
+        }
+    }
+
+    [Fact]
+    public void RefreshReloadsTheSavedReport()
+    {
+        using (var screen = new Screen())
+        {
+            screen.Type(screen.Main.detailPanel1.txtCode, "ICP2026Q1");
+            screen.Type(screen.Detail("txtDescription"), "Not saved");
+            screen.Click("RefreshTool");
+            Assert.Equal("ICP first quarter 2026", screen.Detail("txtDescription").Text);
+            Assert.Equal("ICP2026Q1", screen.ReportID);
+        }
+    }
+
+    [Fact]
+    public void ClearAsksAboutUnsavedChangesAndADeclinedClearKeepsThem()
+    {
+        using (var screen = new Screen())
+        {
+            screen.Click("NewTool");
+            screen.Type(screen.Main.detailPanel1.txtCode, "R3");
+            screen.Answers.Enqueue(DialogResult.No);
+            screen.Click("ClearTool");
+            Assert.Equal("R3", screen.Main.detailPanel1.txtCode.Text);
+            Assert.Equal(1, screen.Trans.View.dataView.Count);
+            screen.Click("ClearTool");
+            Assert.Equal("", screen.Main.detailPanel1.txtCode.Text);
+            Assert.Equal(0, screen.Trans.View.dataView.Count);
+        }
+    }
+
+    [Fact]
+    public void ClosingWithARefusedSaveKeepsTheForm()
+    {
+        using (var screen = new Screen())
+        {
+            screen.Click("NewTool");
+            screen.Form.Close();
+            Assert.Contains("Report ID is required.", screen.Messages);
+            Assert.True(screen.Form.Visible);
+            screen.Click("UndoTool");
+            screen.Form.Close();
+            Assert.False(screen.Form.Visible);
+        }
+    }
+}
