@@ -78,14 +78,24 @@ public sealed class Screen : IDisposable
     }
 
     public Control Detail(string name) { return Field<Control>(Main.detailPanel1, name); }
+    public Control Export(string name) { return Field<Control>(Main.ExportPanel1, name); }
 
     /// <summary>Types into a field and leaves it, as the user does.</summary>
     public void Type(Control field, string text)
     {
+        Shown(field);
         field.Focus();
         field.Text = text;
-        Main.detailPanel1.btnCode.Focus();
+        Form.SelectNextControl(field, true, true, true, true);
         Application.DoEvents();
+    }
+
+    /// <summary>Brings the control's sheet to the front and tells whether the control shows.</summary>
+    public bool Shown(Control control)
+    {
+        for (Control c = control; c != null; c = c.Parent)
+            if (c is TabPage) ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+        return control.Visible;
     }
 
     public string ReportID { get { return Trans.ReportID; } }
