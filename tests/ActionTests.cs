@@ -55,6 +55,10 @@ public class ActionTests
             Assert.True(screen.Enabled("SubmitTool") && screen.Enabled("SetSubmittedTool") && screen.Enabled("ResetTool"));
             Assert.False(screen.Detail("txtDescription").Enabled || screen.Export("btnExportFile").Enabled);
             Assert.True(screen.Main.detailPanel1.txtCode.Enabled);
+
+            screen.Trans.View.dataView[0].Row["CurrencyCode"] = "";
+            Assert.False(screen.Enabled("SubmitTool") || screen.Enabled("SetSubmittedTool"));
+            Assert.True(screen.Enabled("ResetTool") && screen.Enabled("PrintICPReportTool"));
         }
     }
 

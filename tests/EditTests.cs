@@ -31,8 +31,13 @@ public class EditTests
     {
         using (var screen = new Screen())
         {
-            Key(screen.Main.listPanel1.GrdList, Keys.Insert);
-            Assert.Equal(1, screen.Trans.View.dataView.Count);
+            screen.Type(screen.Main.detailPanel1.txtCode, "ICP2026Q1");
+            var grid = screen.Main.listPanel1.GrdList;
+            screen.Shown(grid);
+            Key(grid, Keys.Insert);
+            Assert.Equal(2, screen.Trans.View.dataView.Count);
+            Assert.Equal(1, grid.CurrentRow.Index);
+            Assert.Equal("", screen.ReportID);
             Assert.Equal(TransactionEvent.OnBeforeRowInsert, screen.Trans.CurrentEvent);
         }
     }

@@ -228,7 +228,7 @@ namespace Ice.Lib.Framework
 
         private void ShowRow()
         {
-            DataGridViewColumn first = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            DataGridViewColumn first = Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
             if (first != null && view.HasRow && view.Row < Rows.Count && (CurrentRow == null || CurrentRow.Index != view.Row))
                 CurrentCell = Rows[view.Row].Cells[first.Index];
         }
@@ -369,6 +369,12 @@ namespace Ice.Lib.Framework
             }
             SetDisplay();
             OnFormLoaded();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            if (oTrans != null) oTrans.Dispose(true);
         }
 
         private void Bind(Control parent)
