@@ -85,6 +85,18 @@ public class ActionTests
     }
 
     [Fact]
+    public void ExportWithoutAnOutputFileShowsTheFailureAndPassesItOn()
+    {
+        using (var screen = new Screen())
+        {
+            screen.Type(screen.Main.detailPanel1.txtCode, "ICP2026Q1");
+            Assert.ThrowsAny<System.ArgumentException>(() => screen.Click("ExportTool"));
+            Assert.Contains(screen.Messages, m => m.EndsWith("\nThe ICP file was not generated."));
+            Assert.False((bool)screen.Value("Posted"));
+        }
+    }
+
+    [Fact]
     public void AnAttachmentProblemIsShownAsAWarning()
     {
         using (var screen = new Screen())

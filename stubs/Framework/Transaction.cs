@@ -82,7 +82,7 @@ namespace Ice.Lib.Searches
         internal static int[] Pick(DataTable table, bool multiple)
         {
             if (TestAnswer != null) return TestAnswer(table, multiple);
-            using (Form form = new Form { Text = "Search", Width = 500, Height = 300, StartPosition = FormStartPosition.CenterParent })
+            using (Form form = new Form { Text = "Search", Width = 500, Height = 300, StartPosition = FormStartPosition.CenterScreen })
             {
                 ListBox list = new ListBox { Dock = DockStyle.Fill, SelectionMode = multiple ? SelectionMode.MultiExtended : SelectionMode.One };
                 foreach (DataRow row in table.Rows) list.Items.Add(string.Join("  |  ", row.ItemArray));
