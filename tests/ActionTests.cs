@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Ice.Lib.Framework;
@@ -122,7 +121,7 @@ public class ActionTests
             Exported(screen);
             EpiTreeView tree = (EpiTreeView)Report(screen).TreeView;
             tree.SelectedNode = Report(screen).Nodes[0];
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { new KeyEventArgs(Keys.Delete) });
+            Screen.Press(tree, Keys.Delete);
             Assert.Contains("The generated ICP file of a posted report cannot be deleted.", screen.Messages);
             Assert.Equal(1, Report(screen).Nodes.Count);
         }

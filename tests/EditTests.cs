@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Ice.Lib.Framework;
 using Ice.Lib.Searches;
@@ -8,11 +7,6 @@ using Xunit;
 /// <summary>Creating, keying, saving, undoing, deleting, searching, refreshing and clearing reports.</summary>
 public class EditTests
 {
-    private static void Key(Control grid, Keys key)
-    {
-        typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(key) });
-    }
-
     [Fact]
     public void NewGivesARowWithDefaultsAndFocusesTheReportID()
     {
@@ -34,7 +28,7 @@ public class EditTests
             screen.Type(screen.Main.detailPanel1.txtCode, "ICP2026Q1");
             var grid = screen.Main.listPanel1.GrdList;
             screen.Shown(grid);
-            Key(grid, Keys.Insert);
+            Screen.Press(grid, Keys.Insert);
             Assert.Equal(2, screen.Trans.View.dataView.Count);
             Assert.Equal(1, grid.CurrentRow.Index);
             Assert.Equal("", screen.ReportID);
@@ -102,7 +96,7 @@ public class EditTests
 
             screen.Type(screen.Main.detailPanel1.txtCode, "ICP2026Q1");
             screen.Type(screen.Detail("txtDescription"), "Changed");
-            Key(screen.Main.listPanel1.GrdList, Keys.Escape);
+            Screen.Press(screen.Main.listPanel1.GrdList, Keys.Escape);
             Assert.Equal("ICP first quarter 2026", screen.Detail("txtDescription").Text);
         }
     }
@@ -116,7 +110,7 @@ public class EditTests
             screen.Answers.Enqueue(DialogResult.No);
             screen.Click("DeleteTool");
             Assert.Equal(1, screen.Trans.View.dataView.Count);
-            Key(screen.Main.listPanel1.GrdList, Keys.Delete);
+            Screen.Press(screen.Main.listPanel1.GrdList, Keys.Delete);
             Assert.Equal(0, screen.Trans.View.dataView.Count);
             screen.Type(screen.Main.detailPanel1.txtCode, "ICP2026Q1");
             Assert.Contains("Report ICP2026Q1 was not found.", screen.Messages);

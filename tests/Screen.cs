@@ -77,6 +77,12 @@ public sealed class Screen : IDisposable
         Application.DoEvents();
     }
 
+    /// <summary>A key pressed in a control, as the control receives it.</summary>
+    public static void Press(Control control, Keys key)
+    {
+        typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new KeyEventArgs(key) });
+    }
+
     public Control Detail(string name) { return Field<Control>(Main.detailPanel1, name); }
     public Control Export(string name) { return Field<Control>(Main.ExportPanel1, name); }
 

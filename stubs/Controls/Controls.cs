@@ -323,6 +323,7 @@ namespace Infragistics.Win.UltraWinToolbars
     public class UltraToolbarsDockArea : Panel
     {
         private DockedPosition position;
+        private UltraToolbarsManager manager;
         public DockedPosition DockedPosition
         {
             get { return position; }
@@ -330,8 +331,8 @@ namespace Infragistics.Win.UltraWinToolbars
         }
         public UltraToolbarsManager ToolbarsManager
         {
-            get { return null; }
-            set { value.DockAreas.Add(this); }
+            get { return manager; }
+            set { manager = value; value.DockAreas.Add(this); }
         }
     }
 
