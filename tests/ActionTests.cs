@@ -114,7 +114,7 @@ public class ActionTests
     }
 
     [Fact]
-    public void TheGeneratedFileOfAPostedReportCannotBeRemoved()
+    public void APostedReportAndItsGeneratedFileCannotBeRemoved()
     {
         using (var screen = new Screen())
         {
@@ -124,6 +124,11 @@ public class ActionTests
             Screen.Press(tree, Keys.Delete);
             Assert.Contains("The generated ICP file of a posted report cannot be deleted.", screen.Messages);
             Assert.Equal(1, Report(screen).Nodes.Count);
+
+            Screen.Press(screen.Main.listPanel1.GrdList, Keys.Delete);
+            Assert.Contains("Report ICP2026Q1 is posted; reset it before deleting it.", screen.Messages);
+            screen.Click("RefreshTool");
+            Assert.Equal("ICP2026Q1", screen.ReportID);
         }
     }
 

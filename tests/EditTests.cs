@@ -90,13 +90,20 @@ public class EditTests
     {
         using (var screen = new Screen())
         {
+            var grid = screen.Main.listPanel1.GrdList;
+            screen.Type(screen.Main.detailPanel1.txtCode, "ICP2026Q1");
             screen.Click("NewTool");
             screen.Click("UndoTool");
-            Assert.Equal(0, screen.Trans.View.dataView.Count);
+            Assert.Equal(1, screen.Trans.View.dataView.Count);
+            screen.Shown(grid);
+            Assert.Equal(1, grid.Rows.Count);
+            screen.Click("NewTool");
+            Screen.Press(grid, Keys.Escape);
+            Assert.Equal(1, grid.Rows.Count);
+            Assert.Empty(screen.Errors);
 
-            screen.Type(screen.Main.detailPanel1.txtCode, "ICP2026Q1");
             screen.Type(screen.Detail("txtDescription"), "Changed");
-            Screen.Press(screen.Main.listPanel1.GrdList, Keys.Escape);
+            Screen.Press(grid, Keys.Escape);
             Assert.Equal("ICP first quarter 2026", screen.Detail("txtDescription").Text);
         }
     }
@@ -106,12 +113,21 @@ public class EditTests
     {
         using (var screen = new Screen())
         {
+            var grid = screen.Main.listPanel1.GrdList;
+            screen.Click("NewTool");
+            screen.Type(screen.Main.detailPanel1.txtCode, "R2");
+            screen.Click("SaveTool");
             screen.Type(screen.Main.detailPanel1.txtCode, "ICP2026Q1");
             screen.Answers.Enqueue(DialogResult.No);
             screen.Click("DeleteTool");
-            Assert.Equal(1, screen.Trans.View.dataView.Count);
-            Screen.Press(screen.Main.listPanel1.GrdList, Keys.Delete);
+            Assert.Equal(2, screen.Trans.View.dataView.Count);
+            screen.Click("DeleteTool");
+            screen.Shown(grid);
+            Assert.Equal(1, grid.Rows.Count);
+            Screen.Press(grid, Keys.Delete);
             Assert.Equal(0, screen.Trans.View.dataView.Count);
+            Assert.Equal(0, grid.Rows.Count);
+            Assert.Empty(screen.Errors);
             screen.Type(screen.Main.detailPanel1.txtCode, "ICP2026Q1");
             Assert.Contains("Report ICP2026Q1 was not found.", screen.Messages);
         }

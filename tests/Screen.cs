@@ -18,6 +18,8 @@ public sealed class Screen : IDisposable
     public readonly string Folder = Path.Combine(Path.GetTempPath(), "icp-" + Guid.NewGuid().ToString("N"));
     public readonly List<string> Messages = new List<string>();
     public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+    /// <summary>Exceptions that reached the message loop.</summary>
+    public readonly List<Exception> Errors = new List<Exception>();
     public readonly NLICPReportForm Form;
     public readonly Transaction Trans;
     public readonly MainPanel Main;
@@ -30,6 +32,7 @@ public sealed class Screen : IDisposable
             return Answers.Count > 0 ? Answers.Dequeue() : buttons == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
         };
         SearchPicker.TestAnswer = null;
+        Application.ThreadException += Failed;
         var launch = new Ice.Lib.App.Launch();
         launch.Session = new Session { UserID = "tester", CompanyID = "NL01", FormatCultureName = "en-US", DataFolder = Folder };
         launch.Start();
@@ -77,10 +80,13 @@ public sealed class Screen : IDisposable
         Application.DoEvents();
     }
 
-    /// <summary>A key pressed in a control, as the control receives it.</summary>
+    /// <summary>A key pressed in a control, delivered as the message loop delivers a key message.</summary>
     public static void Press(Control control, Keys key)
     {
-        typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new KeyEventArgs(key) });
+        Message message = Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+        if (control.PreProcessControlMessage(ref message) != PreProcessControlState.MessageProcessed)
+            control.WindowTarget.OnMessage(ref message);
+        Application.DoEvents();
     }
 
     public Control Detail(string name) { return Field<Control>(Main.detailPanel1, name); }
@@ -107,8 +113,11 @@ public sealed class Screen : IDisposable
     public string ReportID { get { return Trans.ReportID; } }
     public object Value(string column) { return Trans.View.dataView[Trans.View.Row][column]; }
 
+    private void Failed(object sender, System.Threading.ThreadExceptionEventArgs e) { Errors.Add(e.Exception); }
+
     public void Dispose()
     {
+        Application.ThreadException -= Failed;
         Form.Dispose();
         EpiMessageBox.TestAnswer = null;
         SearchPicker.TestAnswer = null;

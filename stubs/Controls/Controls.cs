@@ -53,7 +53,7 @@ namespace Infragistics.Win.UltraWinGrid
     public delegate void BeforeRowInsertEventHandler(object sender, BeforeRowInsertEventArgs e);
     public delegate void BeforeRowsDeletedEventHandler(object sender, BeforeRowsDeletedEventArgs e);
 
-    /// <summary>A read-only grid; Insert and Delete ask the owner through cancelable events.</summary>
+    /// <summary>A read-only grid that takes the focus when clicked; Insert and Delete ask the owner through cancelable events.</summary>
     public class UltraGrid : DataGridView
     {
         public event BeforeRowInsertEventHandler BeforeRowInsert;
@@ -66,6 +66,13 @@ namespace Infragistics.Win.UltraWinGrid
             AllowUserToAddRows = false;
             AllowUserToDeleteRows = false;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            // Mono's grid does not take the focus itself, so after a dialog its keys would go elsewhere.
+            Focus();
+            base.OnMouseDown(e);
         }
 
         protected override void OnKeyDown(KeyEventArgs e)

@@ -223,13 +223,18 @@ namespace Ice.Lib.Framework
         {
             this.view = view;
             DataSource = view.dataView;
+            view.dataView.ListChanged += (s, e) => ShowRow();
             view.EpiViewNotification += (v, a) => ShowRow();
         }
 
+        /// <summary>
+        /// Selects the view's current row once the grid's own list has taken the view's change: moving
+        /// before that would make the list manager fail, and the data view then drops the change.
+        /// </summary>
         private void ShowRow()
         {
             DataGridViewColumn first = Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
-            if (first != null && view.HasRow && view.Row < Rows.Count && (CurrentRow == null || CurrentRow.Index != view.Row))
+            if (first != null && view.HasRow && Rows.Count == view.dataView.Count && (CurrentRow == null || CurrentRow.Index != view.Row))
                 CurrentCell = Rows[view.Row].Cells[first.Index];
         }
 

@@ -227,6 +227,8 @@ namespace Erp.Adapters
             {
                 CompanyData data = CompanyData.Load(Session);
                 DataRow stored = data.Find(row["ReportID"].ToString());
+                if (stored != null && (bool)stored["Posted"])
+                    throw new BusinessObjectException("Report " + stored["ReportID"] + " is posted; reset it before deleting it.");
                 if (stored != null) data.Remove(stored);
                 data.Save();
             }
