@@ -114,16 +114,24 @@ public class EditTests
         using (var screen = new Screen())
         {
             var grid = screen.Main.listPanel1.GrdList;
-            screen.Click("NewTool");
-            screen.Type(screen.Main.detailPanel1.txtCode, "R2");
-            screen.Click("SaveTool");
+            foreach (string id in new[] { "R2", "R3" })
+            {
+                screen.Click("NewTool");
+                screen.Type(screen.Main.detailPanel1.txtCode, id);
+                screen.Click("SaveTool");
+            }
             screen.Type(screen.Main.detailPanel1.txtCode, "ICP2026Q1");
             screen.Answers.Enqueue(DialogResult.No);
             screen.Click("DeleteTool");
-            Assert.Equal(2, screen.Trans.View.dataView.Count);
+            Assert.Equal(3, screen.Trans.View.dataView.Count);
             screen.Click("DeleteTool");
             screen.Shown(grid);
+            Assert.Equal(2, grid.Rows.Count);
+            grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            screen.Click("DeleteTool");
             Assert.Equal(1, grid.Rows.Count);
+            Assert.Equal(screen.Trans.View.Row, grid.CurrentRow.Index);
+            Assert.Equal("R3", screen.ReportID);
             Screen.Press(grid, Keys.Delete);
             Assert.Equal(0, screen.Trans.View.dataView.Count);
             Assert.Equal(0, grid.Rows.Count);
@@ -142,14 +150,21 @@ public class EditTests
             screen.Type(screen.Main.detailPanel1.txtCode, "R2");
             screen.Click("SaveTool");
             screen.Click("ClearTool");
+            var grid = screen.Main.listPanel1.GrdList;
+            screen.Shown(grid);
             bool multiple = false;
             SearchPicker.TestAnswer = (found, many) => { multiple = many; return Enumerable.Range(0, found.Rows.Count).ToArray(); };
             screen.Click("PrimarySearchTool");
             Assert.True(multiple);
+            screen.Click("PrimarySearchTool");
             Assert.Equal(2, screen.Trans.View.dataView.Count);
+            Assert.Equal(2, grid.Rows.Count);
+            Assert.Equal(screen.Trans.View.Row, grid.CurrentRow.Index);
+            Assert.Empty(screen.Errors);
 
             screen.Click("ClearTool");
             SearchPicker.TestAnswer = (found, many) => { multiple = many; return new[] { 0 }; };
+            screen.Shown(screen.Main.detailPanel1.btnCode);
             screen.Main.detailPanel1.btnCode.PerformClick();
             Assert.False(multiple);
             Assert.Equal(1, screen.Trans.View.dataView.Count);

@@ -238,10 +238,11 @@ namespace Ice.Lib.Framework
                 CurrentCell = Rows[view.Row].Cells[first.Index];
         }
 
+        /// <summary>Moves the view to the user's row; a move made while the grid takes in a change of the view is not the user's.</summary>
         protected override void OnCurrentCellChanged(EventArgs e)
         {
             base.OnCurrentCellChanged(e);
-            if (view != null && CurrentRow != null && CurrentRow.Index != view.Row) view.Row = CurrentRow.Index;
+            if (view != null && CurrentRow != null && CurrentRow.Index != view.Row && Rows.Count == view.dataView.Count) view.Row = CurrentRow.Index;
         }
 
         public void FocusFirstVisibleColumn()
