@@ -495,9 +495,15 @@ namespace Erp.UI.App.NLICPReport
 
                 // Generate the export file, and return the name of the server side file.
                 // This file name will be used throughout the rest of the file transfer process
-                string serverFile = adapter.GenExportFile(ReportID, OutputFile, ref attachErrMessage);
-
-                PopStatus();
+                string serverFile;
+                try
+                {
+                    serverFile = adapter.GenExportFile(ReportID, OutputFile, ref attachErrMessage);
+                }
+                finally
+                {
+                    PopStatus();
+                }
 
                 // If no server file name comes back, nothing is copied and no completion message
                 // appears.
