@@ -17,9 +17,9 @@ namespace Erp.UI.App.NLICPReport
     /// </summary>
     void view_EpiViewNotification(EpiDataView view, EpiNotifyArgs args)
 		{
-			if ((view.HasRow && view.Row > -1))
+			if (view.HasRow && view.Row > -1)
 			{
-				if ((bool)bool.Parse(view.dataView[view.Row]["Posted"].ToString()))
+				if (bool.Parse(view.dataView[view.Row]["Posted"].ToString()))
 				{
 					mainPanel1.detailPanel1.shpPosted.Visible = true;
 				}
@@ -27,7 +27,7 @@ namespace Erp.UI.App.NLICPReport
 				{
 					mainPanel1.detailPanel1.shpPosted.Visible = false;
 				}
-				if ((bool)bool.Parse(view.dataView[view.Row]["Submitted"].ToString()))
+				if (bool.Parse(view.dataView[view.Row]["Submitted"].ToString()))
 				{
 					mainPanel1.detailPanel1.shpSubmitted.Visible = true;
 				}
